@@ -5,6 +5,8 @@ namespace System.Runtime.CompilerServices
     [global::System.AttributeUsage(global::System.AttributeTargets.Class | global::System.AttributeTargets.Event | global::System.AttributeTargets.Parameter | global::System.AttributeTargets.Property | global::System.AttributeTargets.Field | global::System.AttributeTargets.ReturnValue | global::System.AttributeTargets.GenericParameter, AllowMultiple = false, Inherited = false)]
     sealed partial class NullableAttribute : global::System.Attribute
     {
+        public readonly byte[] NullableFlags;
+
         public NullableAttribute(byte a)
         {
             // Single flag form, applying one nullability value to the whole annotated type.
