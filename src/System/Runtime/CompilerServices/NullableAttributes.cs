@@ -7,17 +7,17 @@ namespace System.Runtime.CompilerServices
     {
         public readonly byte[] NullableFlags;
 
-        public NullableAttribute(byte a)
+        public NullableAttribute(byte flag)
         {
             // Single flag form, applying one nullability value to the whole annotated type.
-            NullableFlags = new byte[1] { a };
+            NullableFlags = new byte[1] { flag };
         }
 
-        public NullableAttribute(byte[] a)
+        public NullableAttribute(byte[] flags)
         {
             // Array form keeps one flag per type position and stores the given array as is,
             // without copying.
-            NullableFlags = a;
+            NullableFlags = flags;
         }
     }
 }
